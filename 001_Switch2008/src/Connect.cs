@@ -8,6 +8,11 @@ namespace Switch2008
 	/// <summary>The object for implementing an Add-in.</summary>
 	public class Connect : IDTExtensibility2, IDTCommandTarget
 	{
+		public void OnConnection(object application, ext_ConnectMode connectMode, object addInInst, ref Array custom)
+		{
+			SwitchAddin.Instance = new SwitchAddin((DTE)application, (AddIn)addInInst);
+		}
+
 		/// <summary>
 		/// Only host shutdown and user unload tear down the core's interface; any other disconnect
 		/// mode leaves it in place.
@@ -38,6 +43,11 @@ namespace Switch2008
 		{
 		}
 	
+		public void QueryStatus(string commandName, vsCommandStatusTextWanted neededText, ref vsCommandStatus status, ref object commandText)
+		{
+			status = vsCommandStatus.vsCommandStatusSupported | vsCommandStatus.vsCommandStatusEnabled;
+		}
+
 		public void Exec(string commandName, vsCommandExecOption executeOption, ref object varIn, ref object varOut, ref bool handled)
 		{
 			// Whether the command counts as handled is decided by the core.

@@ -6,6 +6,11 @@ namespace Switch2012
 {
     public partial class Connect : IDTExtensibility2, IDTCommandTarget
     {
+        public void OnConnection(object application, ext_ConnectMode connectMode, object addInInst, ref Array custom)
+        {
+            SwitchCore.SwitchAddin.Instance = new SwitchCore.SwitchAddin((DTE)application, (AddIn)addInInst);
+        }
+
         public void OnDisconnection(ext_DisconnectMode disconnectMode, ref Array custom)
         {
             switch (disconnectMode)
@@ -33,6 +38,15 @@ namespace Switch2012
 
         public void OnBeginShutdown(ref Array custom)
         {
+        }
+
+        public void QueryStatus(
+            string commandName,
+            vsCommandStatusTextWanted neededText,
+            ref vsCommandStatus status,
+            ref object commandText)
+        {
+            status = vsCommandStatus.vsCommandStatusSupported | vsCommandStatus.vsCommandStatusEnabled;
         }
 
         public void Exec(
