@@ -11,7 +11,7 @@ VisualStudio.Run(new Switch2012.Connect(), args[0]);
 public class VisualStudio : DispatchProxy
 {
 	public static string ActiveFile, RegisteredCommand;
-	private static string progID;
+	static string progID;
 
 	protected override object Invoke(MethodInfo method, object[] args)
 	{
@@ -33,11 +33,10 @@ public class VisualStudio : DispatchProxy
 		Array custom = new object[0];
 		addIn.OnConnection(Create<DTE, VisualStudio>(), ext_ConnectMode.ext_cm_Startup, Create<AddIn, VisualStudio>(), ref custom);
 		addIn.OnStartupComplete(ref custom);
-		string command = RegisteredCommand;
 		object varIn = null, varOut = null;
 		bool handled = false;
-		((IDTCommandTarget)addIn).Exec(command, vsCommandExecOption.vsCommandExecOptionDoDefault, ref varIn, ref varOut, ref handled);
-		Console.WriteLine($"{command}: {handled}, {ActiveFile}");
+		((IDTCommandTarget)addIn).Exec(RegisteredCommand, vsCommandExecOption.vsCommandExecOptionDoDefault, ref varIn, ref varOut, ref handled);
+		Console.WriteLine($"{RegisteredCommand}: {handled}, {ActiveFile}");
 		addIn.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
 		return handled;
 	}

@@ -40,11 +40,7 @@ namespace Switch2012
         {
         }
 
-        public void QueryStatus(
-            string commandName,
-            vsCommandStatusTextWanted neededText,
-            ref vsCommandStatus status,
-            ref object commandText)
+        public void QueryStatus(string commandName, vsCommandStatusTextWanted neededText, ref vsCommandStatus status, ref object commandText)
         {
             status = vsCommandStatus.vsCommandStatusSupported | vsCommandStatus.vsCommandStatusEnabled;
         }
